@@ -33,9 +33,9 @@ namespace WSD
             foreach (RSNetDevice.Model.NodeData item in data.NodeList)
             {
                 // Each pass overwrites Data, so only the last node in NodeList is kept. Values are
-                // concatenated unquoted and unescaped, so the text is valid JSON only while they
+                // written unquoted in the invariant culture, so the text is valid JSON only while they
                 // format as plain numbers.
-                Data = "{\"设备编号\":" + data.DeviceID + ",\"节点编号\":" + item.NodeID + ",\"温度\":" + item.Tem + ",\"湿度\":" + item.Hum + "}";
+                Data = System.FormattableString.Invariant($"{{\"设备编号\":{data.DeviceID},\"节点编号\":{item.NodeID},\"温度\":{item.Tem},\"湿度\":{item.Hum}}}");
 
             }
 
