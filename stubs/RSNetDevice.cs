@@ -35,9 +35,9 @@ namespace RSNetDevice
 }
 namespace RSNetDevice.Data
 {
-    public class RealTimeData { public int DeviceID { get; set; } public Model.NodeData[] NodeList { get; set; } }
+    public record RealTimeData(int DeviceID, Model.NodeData[] NodeList);
 }
 namespace RSNetDevice.Model
 {
-    public class NodeData { public int NodeID { get; set; } public float Tem { get; set; } public float Hum { get; set; } }
+    public record NodeData(int NodeID, float Tem, float Hum);
 }
